@@ -8,8 +8,6 @@ using UnityEngine;
 using ServerSync;
 using System.Reflection;
 using System.IO;
-using UnityEngine.SceneManagement;
-using UnityEngine.UI;
 using System;
 
 namespace ValvoLor;
