@@ -112,7 +112,7 @@ namespace PieceManager
 
     public class LocalizeKey
     {
-        public readonly string Key;
+        internal readonly string Key;
 
         public LocalizeKey(string key) => Key = key;
 
