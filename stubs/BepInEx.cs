@@ -171,11 +171,13 @@ namespace BepInEx.Configuration
         public void Save()
         {
             StringBuilder text = new();
-            var unbound = _fileValues.Where(v => !_entries.Any(e => (e.Section, e.Key) == v.Key)).ToList();
-            foreach (string section in _entries.Select(e => e.Section).Concat(unbound.Select(v => v.Key.Item1)).Distinct())
+            HashSet<(string, string)> bound = _entries.Select(e => (e.Section, e.Key)).ToHashSet();
+            var unbound = _fileValues.Where(v => !bound.Contains(v.Key)).ToList();
+            ILookup<string, ConfigEntryBase> entriesBySection = _entries.ToLookup(e => e.Section);
+            foreach (string section in entriesBySection.Select(g => g.Key).Concat(unbound.Select(v => v.Key.Item1)).Distinct())
             {
                 text.AppendLine($"[{section}]");
-                foreach (ConfigEntryBase entry in _entries.Where(e => e.Section == section))
+                foreach (ConfigEntryBase entry in entriesBySection[section])
                 {
                     text.AppendLine().AppendLine($"## {entry.Description.Description}");
                     text.AppendLine($"{entry.Key} = {Format(entry.BoxedValue)}");

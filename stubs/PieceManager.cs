@@ -86,9 +86,10 @@ namespace PieceManager
                     new ConfigDescription($"Costs of {Prefab.name} as item:amount:returned, comma-separated."));
                 ConfigEntry<CraftingTable> stationEntry = config.Bind(Prefab.name, "Crafting Station", Crafting.Table,
                     new ConfigDescription($"Crafting station needed to build {Prefab.name}."));
-                costsEntry.SettingChanged += (_, _) => Apply(piece, costsEntry.Value, stationEntry.Value);
-                stationEntry.SettingChanged += (_, _) => Apply(piece, costsEntry.Value, stationEntry.Value);
-                Apply(piece, costsEntry.Value, stationEntry.Value);
+                EventHandler apply = (_, _) => Apply(piece, costsEntry.Value, stationEntry.Value);
+                costsEntry.SettingChanged += apply;
+                stationEntry.SettingChanged += apply;
+                apply(null, EventArgs.Empty);
             }
             else
             {
