@@ -197,6 +197,7 @@ namespace UnityEngine
         public static AssetBundle LoadFromStream(Stream stream)
         {
             AssetBundle bundle = new();
+            Assembly stubs = typeof(AssetBundle).Assembly;
             using StreamReader reader = new(stream);
             while (reader.ReadLine() is { } line)
             {
@@ -205,7 +206,6 @@ namespace UnityEngine
                 GameObject prefab = new(words[0], false);
                 foreach (string component in words.Skip(1))
                 {
-                    Assembly stubs = typeof(AssetBundle).Assembly;
                     prefab.AddComponent(stubs.GetType(component) ?? stubs.GetType("UnityEngine." + component) ??
                         throw new InvalidDataException($"Unknown component {component} on {words[0]}"));
                 }
