@@ -140,6 +140,9 @@ namespace BepInEx.Configuration
         private readonly List<ConfigEntryBase> _entries = new();
         private Dictionary<(string, string), string> _fileValues;
 
+        /// <summary>Whether binding a new entry saves the file.</summary>
+        public bool SaveOnConfigSet { get; set; } = true;
+
         public ConfigFile(string configPath)
         {
             _path = configPath;
@@ -152,7 +155,7 @@ namespace BepInEx.Configuration
             ConfigEntry<T> entry = new(section, key, defaultValue, configDescription);
             _entries.Add(entry);
             if (_fileValues.TryGetValue((section, key), out string? text)) entry.Value = (T)Parse(text, typeof(T));
-            else Save();
+            else if (SaveOnConfigSet) Save();
             return entry;
         }
 

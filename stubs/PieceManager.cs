@@ -69,7 +69,15 @@ namespace PieceManager
 
         private static void RegisterAll(ObjectDB __instance)
         {
+            // Bind every piece's entries first, then save each plugin's file once.
+            List<ConfigFile> configs = Chainloader.Plugins.Select(p => p.Config).ToList();
+            configs.ForEach(config => config.SaveOnConfigSet = false);
             foreach (BuildPiece buildPiece in RegisteredPieces) buildPiece.Register(__instance);
+            foreach (ConfigFile config in configs)
+            {
+                config.SaveOnConfigSet = true;
+                config.Save();
+            }
         }
 
         private void Register(ObjectDB objectDB)
