@@ -70,7 +70,7 @@ namespace ValvoLor
                 string prefabName = Utils.GetPrefabName(go);
                 // Matching is exact and case-sensitive, and a linear scan of the array runs on
                 // every call.
-                if (JapanHousePrefabs.Contains(prefabName))
+                if (go != __instance.transform.root.gameObject && JapanHousePrefabs.Contains(prefabName))
                 {
                     __result = true; return;
                 }
@@ -81,11 +81,12 @@ namespace ValvoLor
             if (cols == null || cols.Length == 0) return;
 
             // Проверяем каждый найденный коллайдер: если хоть один есть в списке — ок.
+            // The piece's own colliders are skipped in both checks, so a listed piece never supports itself.
             foreach (var c in cols)
             {
                 var go = c.transform.root.gameObject;
                 var prefabName = Utils.GetPrefabName(go);
-                if (JapanHousePrefabs.Contains(prefabName))
+                if (go != __instance.transform.root.gameObject && JapanHousePrefabs.Contains(prefabName))
                 {
                     __result = true;
                     break;

@@ -27,5 +27,7 @@ public class SupportTests(Host host)
         PlaceAndCheckSupport("RWJ_JAPANHOUSE01", 400, 0);
         PlaceAndCheckSupport("RWJ_ShojiDoor01", 400, 5);
         Assert.False(PlaceAndCheckSupport("RWJ_ShojiDoor01", 400, 10));
+
+        Assert.False(PlaceAndCheckSupport("RWJ_JAPANHOUSE01", 500, 10));
     }
 }
