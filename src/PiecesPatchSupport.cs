@@ -58,6 +58,7 @@ namespace ValvoLor
 
             // 1) Первая проверка — вертикальный луч (самая быстрая)
             Vector3 origin = __instance.transform.position;
+            GameObject self = __instance.transform.root.gameObject;
             RaycastHit hit;
             // The ray starts 0.5 m above the piece's origin, so a floor sitting at the same height
             // is still hit. Only the first collider on the ray is tested, so any other object
@@ -70,7 +71,7 @@ namespace ValvoLor
                 string prefabName = Utils.GetPrefabName(go);
                 // Matching is exact and case-sensitive, and a linear scan of the array runs on
                 // every call.
-                if (go != __instance.transform.root.gameObject && JapanHousePrefabs.Contains(prefabName))
+                if (go != self && JapanHousePrefabs.Contains(prefabName))
                 {
                     __result = true; return;
                 }
@@ -86,7 +87,7 @@ namespace ValvoLor
             {
                 var go = c.transform.root.gameObject;
                 var prefabName = Utils.GetPrefabName(go);
-                if (go != __instance.transform.root.gameObject && JapanHousePrefabs.Contains(prefabName))
+                if (go != self && JapanHousePrefabs.Contains(prefabName))
                 {
                     __result = true;
                     break;
